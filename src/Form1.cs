@@ -620,9 +620,9 @@ namespace soldatec {
                 graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 12f), brush2, point3);
                 graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 12f), new SolidBrush(Color.White), point);
             } else {
-                System.Drawing.Point point4 = new System.Drawing.Point(imgw - 360, imgHeight - 40);
-                System.Drawing.Point point5 = new System.Drawing.Point(imgw - 359, imgHeight - 39);
-                System.Drawing.Point point6 = new System.Drawing.Point(imgw - 358, imgHeight - 38);
+                System.Drawing.Point point4 = new System.Drawing.Point(imgw - 360, imgh - 40);
+                System.Drawing.Point point5 = new System.Drawing.Point(imgw - 359, imgh - 39);
+                System.Drawing.Point point6 = new System.Drawing.Point(imgw - 358, imgh - 38);
                 Brush brush3 = new SolidBrush(Color.FromArgb(255, Color.Black));
                 Brush brush4 = new SolidBrush(Color.FromArgb(255, Color.Black));
                 graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 24f), brush3, point5);

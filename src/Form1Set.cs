@@ -53,7 +53,7 @@ namespace soldatec
             // The edition counts as registered only when the decrypted ccpu value equals this
             // machine's CPU serial. Any exception from Decrypt is ignored so a malformed stored
             // value does not stop loading.
-            if (decoded == this.GetCPUSerialNumber())
+            if (decoded == GetCPUSerialNumber())
             {
                 this.Text = "闻道动图制作专家专业版2.0";
                 // softpb must be set before textBoxTitle.Text. Setting Text raises
@@ -62,9 +62,9 @@ namespace soldatec
                 this.softpb = 1;
                 this.textBoxTitle.Text = Settings.Default.impress;
             }
-            else if (Settings.Default.yourcpu != this.GetCPUSerialNumber())
+            else if (Settings.Default.yourcpu != GetCPUSerialNumber())
             {
-                Settings.Default.yourcpu = this.GetCPUSerialNumber();
+                Settings.Default.yourcpu = GetCPUSerialNumber();
                 Settings.Default.service = "0";
                 Settings.Default.ccpu = "0";
                 Settings.Default.Save();
@@ -130,7 +130,7 @@ namespace soldatec
             string[] array = new string[0x1a];
             for (int j = 0; j < 0x1a; j++)
             {
-                array[j] = AppDomain.CurrentDomain.BaseDirectory + @"\images\" + j.ToString() + ".png";
+                array[j] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", j.ToString() + ".png");
             }
             ImageList list = new ImageList {
                 ImageSize = new Size(50, 50)

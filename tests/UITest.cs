@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using soldatec.Properties;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace soldatec.Tests
+{
+    /// <summary>
+    /// Runs each test on one long-lived UI thread, as the program runs its window, reaches the
+    /// window's private parts by name, and puts back the settings that a test changed.
+    /// </summary>
+    public abstract class UITest : IDisposable
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        private static readonly string[] settingNames = { "times", "workFps", "service", "ccpu", "yourcpu", "impress" };
+
+        private readonly object[] saved = settingNames.Select(name => Settings.Default[name]).ToArray();
+
+        protected Form1 form;
+
+        static UITest()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        protected static void OnUI(Action test)
+        {
+            ExceptionDispatchInfo error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                try
+                {
+                    test();
+                }
+                catch (Exception e)
+                {
+                    error = ExceptionDispatchInfo.Capture(e);
+                }
+                done.Set();
+            });
+            done.Wait();
+            error?.Throw();
+        }
+
+        /// <summary>Handles window messages until the condition holds or the time is up.</summary>
+        protected static bool Pump(Func<bool> until, int ms = 10000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!until() && watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
+            return until();
+        }
+
+        /// <summary>Creates and shows the main window as Program.Main does.</summary>
+        protected Form1 Start(params string[] args)
+        {
+            this.form = new Form1();
+            if (args.Length > 0)
+            {
+                this.form.Tag = args;
+            }
+            this.form.Show();
+            Pump(() => false, 200);
+            return this.form;
+        }
+
+        protected T Get<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(this.form);
+        }
+
+        protected void Set(string name, object value)
+        {
+            typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(this.form, value);
+        }
+
+        protected void Click(string button)
+        {
+            this.Get<Button>(button).PerformClick();
+        }
+
+        /// <summary>
+        /// Does act and answers the message box that it opens; returns the box's caption, null
+        /// when none opened.
+        /// </summary>
+        protected static string Answer(DialogResult result, Action act)
+        {
+            string caption = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box != null)
+                {
+                    timer.Stop();
+                    caption = box.Text;
+                    box.DialogResult = result;
+                }
+            };
+            timer.Start();
+            act();
+            timer.Dispose();
+            return caption;
+        }
+
+        public void Dispose()
+        {
+            OnUI(() =>
+            {
+                if (this.form != null && !this.form.IsDisposed)
+                {
+                    this.form.Close();
+                    this.form.Dispose();
+                }
+                Pump(() => false, 100);
+            });
+            for (int i = 0; i < settingNames.Length; i++)
+            {
+                Settings.Default[settingNames[i]] = this.saved[i];
+            }
+            Settings.Default.Save();
+        }
+    }
+}
