@@ -41,7 +41,7 @@ namespace soldatec {
 
         private int forescreen;
 
-        private PixelFormat setPixelFormat = PixelFormat.Format16bppRgb565;
+        private PixelFormat setPixelFormat = PixelFormat.Format24bppRgb;
 
         /// <summary>
         /// These are the frames per second of the capture timer, read from numericUpDownFPS at
@@ -589,7 +589,7 @@ namespace soldatec {
                 // this form's Cursor.
                 mousePox.X = mousePox.X - mousePX0;
                 mousePox.Y = mousePox.Y - mousePY0;
-                Rectangle source = new Rectangle(mousePox, Cursor.Size);
+                Rectangle source = new Rectangle(mousePox, SystemInformation.CursorSize);
                 Cursor.DrawStretched(graphics, source);
             }
             // The frame is scaled to the imgWidth and imgHeight fields set when recording started,

@@ -513,6 +513,7 @@ namespace soldatec
             else
             {
                 this.fss.Hide();
+                base.Show();
                 this.buttonSet.Text = "开始录像";
                 this.M1.Text = "开始录像";
                 this.labelReady.Text = "请录像或打开动图";

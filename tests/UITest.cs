@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -96,14 +98,35 @@ namespace soldatec.Tests
             typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(this.form, value);
         }
 
+        protected List<Image> Frames => this.Get<List<Image>>("motoimage");
+
+        protected void Call(string handler, params object[] args)
+        {
+            typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(this.form, args);
+        }
+
+        /// <summary>Gives the animation frames of these colours, 200x100, as a recording would.</summary>
+        protected void Load(params Color[] colors)
+        {
+            foreach (Color color in colors)
+            {
+                Bitmap frame = new Bitmap(200, 100);
+                using (Graphics graphics = Graphics.FromImage(frame))
+                {
+                    graphics.Clear(color);
+                }
+                this.Frames.Add(frame);
+            }
+        }
+
         protected void Click(string button)
         {
             this.Get<Button>(button).PerformClick();
         }
 
         /// <summary>
-        /// Does act and answers the message box that it opens; returns the box's caption, null
-        /// when none opened.
+        /// Does act and answers the message box or dialog that it opens; returns the box's
+        /// caption, null when none opened.
         /// </summary>
         protected static string Answer(DialogResult result, Action act)
         {
@@ -111,7 +134,7 @@ namespace soldatec.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
                 if (box != null)
                 {
                     timer.Stop();

@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace soldatec.Tests
+{
+    public class GifTests : UITest
+    {
+        [Fact]
+        public void SavedGifOpensAgainAtStartWithItsFramesScaleAndRate()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "soldatec-roundtrip.gif");
+            File.Delete(path);
+            OnUI(() =>
+            {
+                this.Start();
+                this.Load(Color.Red, Color.Blue, Color.Lime);
+                this.Get<NumericUpDown>("numericUpDownFPS2").Value = 5;
+                this.Get<NumericUpDown>("numQxd").Value = 50;
+                this.Get<SaveFileDialog>("saveFileDialog1").FileName = path;
+                this.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave").RunWorkerAsync();
+                Assert.True(Pump(() => this.Get<ToolStripStatusLabel>("labelReady").Text.Contains(path)));
+                StringCollection clipboard = Clipboard.GetFileDropList();
+                Assert.Contains(path, clipboard.Cast<string>());
+                this.form.Close();
+                this.Start(path);
+                Assert.True(Pump(() => !this.Get<GroupBox>("groupBoxRead").Visible && this.Get<Form2>("f2").Visible));
+                Assert.Equal(3, this.Frames.Count);
+                Assert.Equal(new Size(100, 50), this.Frames[0].Size);
+                Color blue = ((Bitmap)this.Frames[1]).GetPixel(10, 10);
+                Assert.True(blue.B > 240 && blue.R < 16 && blue.G < 16);
+                Assert.Equal(5, this.Get<int>("workFps"));
+                this.Get<TabControl>("tabControlMain").SelectedIndex = 1;
+                Assert.Equal(3, this.Get<ListView>("listView1").Items.Count);
+            });
+        }
+
+        [Fact]
+        public void PreviewPlaysEveryFrameScaledAndStopsWhenEndedOrClosed()
+        {
+            OnUI(() =>
+            {
+                this.Start();
+                this.Load(Color.Red, Color.Blue, Color.Lime);
+                this.Get<NumericUpDown>("numericUpDownFPS2").Value = 20;
+                this.Get<NumericUpDown>("numQxd").Value = 50;
+                Form2 preview = this.Get<Form2>("f2");
+                PictureBox pics = this.Get<PictureBox>("pics");
+                ToolStripMenuItem m4 = this.Get<ToolStripMenuItem>("M4");
+                m4.PerformClick();
+                Assert.True(preview.Visible);
+                Assert.Equal(new Size(170, 120), preview.Size);
+                HashSet<Image> shown = new HashSet<Image>();
+                Pump(() => shown.Add(pics.Image ?? this.Frames[0]) && shown.Count == 4, 2000);
+                Assert.Equal(3, shown.Count);
+                Point inside = pics.PointToScreen(new Point(20, 20));
+                Point before = preview.Location;
+                RecordingTests.Xdotool($"mousemove {inside.X} {inside.Y} mousedown 1 mousemove {inside.X + 25} {inside.Y + 15} mouseup 1");
+                Assert.True(Pump(() => preview.Location == new Point(before.X + 25, before.Y + 15)));
+                m4.PerformClick();
+                Assert.False(preview.Visible || this.Get<Timer>("timerMouse").Enabled);
+                m4.PerformClick();
+                preview.Close();
+                Assert.True(Pump(() => !this.Get<Timer>("timerMouse").Enabled));
+                Assert.False(preview.Visible || preview.IsDisposed);
+                Assert.Equal("预览", this.Get<Button>("buttonShow").Text);
+            });
+        }
+
+        [Fact]
+        public void PreviewButtonsSaveAndEdit()
+        {
+            OnUI(() =>
+            {
+                this.Start();
+                this.Load(Color.Red, Color.Blue);
+                Form2 preview = this.Get<Form2>("f2");
+                this.Get<ToolStripMenuItem>("M4").PerformClick();
+                Button save = (Button)preview.Controls.Find("buttonSave", true)[0];
+                Assert.NotNull(Answer(DialogResult.Cancel, save.PerformClick));
+                Assert.False(preview.Visible);
+                this.Get<ToolStripMenuItem>("M4").PerformClick();
+                ((Button)preview.Controls.Find("buttonEdit", true)[0]).PerformClick();
+                Assert.Equal(1, this.Get<TabControl>("tabControlMain").SelectedIndex);
+                Assert.Equal(2, this.Get<ListView>("listView1").Items.Count);
+            });
+        }
+
+        [Fact]
+        public void NewMakesOneWhiteFrameOfTheFramingWindowsSizeAndOpensTheEditor()
+        {
+            OnUI(() =>
+            {
+                this.Start();
+                this.Get<ToolStripMenuItem>("新建NToolStripMenuItem").PerformClick();
+                Form fss = this.Get<Form>("fss");
+                Assert.True(fss.Visible);
+                fss.ClientSize = new Size(240, 160);
+                fss.Close();
+                Assert.Single(this.Frames);
+                Assert.Equal(new Size(240, 160), this.Frames[0].Size);
+                Assert.Equal(Color.White.ToArgb(), ((Bitmap)this.Frames[0]).GetPixel(120, 80).ToArgb());
+                Assert.Equal(1, this.Get<TabControl>("tabControlMain").SelectedIndex);
+                Assert.Single(this.Get<ListView>("listView1").Items);
+            });
+        }
+    }
+}
