@@ -93,17 +93,6 @@ namespace soldatec.Tests
             });
         }
 
-        /// <summary>How many pixels of the 16x16 square at (x, y) differ from the frame's corner.</summary>
-        private static int Marks(Bitmap frame, int x, int y)
-        {
-            int marks = 0;
-            for (int i = 0; i < 256; i++)
-            {
-                marks += frame.GetPixel(x + i % 16, y + i / 16) == frame.GetPixel(0, 0) ? 0 : 1;
-            }
-            return marks;
-        }
-
         [Fact]
         public void PointerIsDrawnIntoTheFramesAtItsPosition()
         {

@@ -119,6 +119,31 @@ namespace soldatec.Tests
             }
         }
 
+        /// <summary>How many pixels of the 16x16 square at (x, y) differ from the frame's corner.</summary>
+        protected static int Marks(Bitmap frame, int x, int y)
+        {
+            int marks = 0;
+            for (int i = 0; i < 256; i++)
+            {
+                marks += frame.GetPixel(x + i % 16, y + i / 16) == frame.GetPixel(0, 0) ? 0 : 1;
+            }
+            return marks;
+        }
+
+        /// <summary>Sends a left-button mouse event at (x, y) to the handler that the control is wired to.</summary>
+        protected void Mouse(string handler, int x, int y)
+        {
+            this.Call(handler, null, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        /// <summary>Opens the edit tab on frames of these colours.</summary>
+        protected void Edit(params Color[] colors)
+        {
+            this.Start();
+            this.Load(colors);
+            this.Get<TabControl>("tabControlMain").SelectedIndex = 1;
+        }
+
         protected void Click(string button)
         {
             this.Get<Button>(button).PerformClick();
@@ -131,7 +156,7 @@ namespace soldatec.Tests
         protected static string Answer(DialogResult result, Action act)
         {
             string caption = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 500 };
             timer.Tick += (sender, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
@@ -139,7 +164,14 @@ namespace soldatec.Tests
                 {
                     timer.Stop();
                     caption = box.Text;
-                    box.DialogResult = result;
+                    if (result == DialogResult.OK && box.AcceptButton != null)
+                    {
+                        box.AcceptButton.PerformClick();
+                    }
+                    else
+                    {
+                        box.DialogResult = result;
+                    }
                 }
             };
             timer.Start();
