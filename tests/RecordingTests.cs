@@ -42,6 +42,12 @@ namespace soldatec.Tests
                 Pump(() => this.form.Visible);
                 Assert.True(this.form.Visible && !fss.Visible);
                 Assert.Equal("开始录像", this.Get<Button>("buttonSet").Text);
+                this.Click("buttonSet");
+                Pump(() => false, 500);
+                inside = this.Get<PictureBox>("pic").PointToScreen(new Point(40, 40));
+                Xdotool($"mousemove {inside.X} {inside.Y} click --repeat 2 1");
+                Pump(() => false, 1000);
+                Assert.True(this.form.Visible && !fss.Visible);
             });
         }
 

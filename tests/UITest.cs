@@ -150,8 +150,8 @@ namespace soldatec.Tests
         }
 
         /// <summary>
-        /// Does act and answers the message box or dialog that it opens; returns the box's
-        /// caption, null when none opened.
+        /// Does act and answers each message box or dialog that it opens; returns the first
+        /// box's caption, null when none opened.
         /// </summary>
         protected static string Answer(DialogResult result, Action act)
         {
@@ -162,8 +162,7 @@ namespace soldatec.Tests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
                 if (box != null)
                 {
-                    timer.Stop();
-                    caption = box.Text;
+                    caption = caption ?? box.Text;
                     if (result == DialogResult.OK && box.AcceptButton != null)
                     {
                         box.AcceptButton.PerformClick();
@@ -187,7 +186,10 @@ namespace soldatec.Tests
                 if (this.form != null && !this.form.IsDisposed)
                 {
                     this.form.Close();
-                    this.form.Dispose();
+                }
+                foreach (Form left in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    left.Dispose();
                 }
                 Pump(() => false, 100);
             });
