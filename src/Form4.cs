@@ -155,7 +155,8 @@ namespace soldatec
         }
 
         /// <summary>
-        /// Closing only hides the window, so that Form1 can show it again.
+        /// Closing only hides the window, so that Form1 can show it again. Closed unregistered,
+        /// it leaves Tag "noreg", whatever was set on it while it was open.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
@@ -163,6 +164,10 @@ namespace soldatec
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
+                if (this.buttonReg.Visible)
+                {
+                    this.Tag = "noreg";
+                }
                 this.Hide();
             }
         }

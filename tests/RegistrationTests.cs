@@ -48,6 +48,7 @@ namespace soldatec.Tests
         [Fact]
         public void RegistrationWindowRefusesAWrongCodeAndShowsTheRegisteredMode()
         {
+            Settings.Default.times = 299;
             OnUI(() =>
             {
                 this.Start();
@@ -61,6 +62,7 @@ namespace soldatec.Tests
                 Assert.Equal("注册提示", Answer(DialogResult.OK, ((Button)window.Controls.Find("buttonReg", true)[0]).PerformClick));
                 Assert.True(window.Visible);
                 Assert.Equal("noreg", window.Tag);
+                this.Get<TextBox>("textBoxTitle").Text = "试用中";
                 window.Close();
                 Assert.False(window.Visible || window.IsDisposed);
                 Assert.Equal(0, this.Get<int>("softpb"));
