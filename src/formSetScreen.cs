@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,6 +10,10 @@ namespace soldatec
     /// </summary>
     public class formSetScreen : Form
     {
+        private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
+
+        private bool maximized;
+
         public formSetScreen()
         {
             this.InitializeComponent();
@@ -39,6 +44,40 @@ namespace soldatec
             {
                 e.Cancel = true;
                 this.Hide();
+            }
+        }
+
+        /// <summary>
+        /// Mono on 64-bit X never reads a maximized window back as Maximized, so asking for Normal
+        /// afterwards leaves it full screen. Unmapping the window makes the window manager put it
+        /// back where it stood before, as Windows does.
+        /// </summary>
+        public new FormWindowState WindowState
+        {
+            get { return base.WindowState; }
+            set
+            {
+                bool restore = onMono && this.maximized && value == FormWindowState.Normal && this.Visible;
+                this.maximized = value == FormWindowState.Maximized;
+                base.WindowState = value;
+                if (restore)
+                {
+                    this.Hide();
+                    this.Show();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mono raises Move when a position is asked for, before the X server has moved the window,
+        /// so PointToScreen still gives the old place; Move is raised again once the window is there.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (onMono && m.Msg == 0x47) // WM_WINDOWPOSCHANGED
+            {
+                this.OnMove(EventArgs.Empty);
             }
         }
     }
