@@ -34,12 +34,15 @@ namespace soldatec.Tests
                 fss.ClientSize = new Size(400, 300);
                 Assert.True(Pump(() => label1.Text.Contains("宽：400像素，高：300像素")), label1.Text);
                 Rectangle framed = fss.Bounds;
+                Button catbutton = this.Get<Button>("catbutton");
+                Rectangle placed = catbutton.Bounds;
                 Button fullscreen = this.Get<Button>("buttonFullscreen");
                 fullscreen.PerformClick();
                 Assert.True(Pump(() => fss.Bounds == Screen.PrimaryScreen.Bounds));
                 fullscreen.PerformClick();
                 Assert.Equal("全屏", fullscreen.Text);
                 Assert.True(Pump(() => fss.Visible && fss.Bounds == framed), fss.Bounds.ToString());
+                Assert.Equal(placed, catbutton.Bounds);
                 Assert.Equal(FormBorderStyle.SizableToolWindow, fss.FormBorderStyle);
                 fss.Close();
                 Pump(() => this.form.Visible);
