@@ -143,6 +143,7 @@ int GetCursorPos(POINT *point)
 int RegisterHotKey(void *hWnd, int id, unsigned int fsModifiers, unsigned int vk)
 {
     KeySym sym = keysym_of(vk);
+    unsigned int mods = x_modifiers(fsModifiers);
     KeyCode code;
     int slot = -1;
     if (sym == NoSymbol || !open_display() || !(code = XKeysymToKeycode(display, sym)))
@@ -160,15 +161,15 @@ int RegisterHotKey(void *hWnd, int id, unsigned int fsModifiers, unsigned int vk
     }
     /* A key that another program holds gives BadAccess: the key is then not registered. */
     x_error = 0;
-    grab(code, x_modifiers(fsModifiers), 1);
+    grab(code, mods, 1);
     XSync(display, False);
     if (x_error) {
-        grab(code, x_modifiers(fsModifiers), 0);
+        grab(code, mods, 0);
         XFlush(display);
         pthread_mutex_unlock(&lock);
         return 0;
     }
-    hotkeys[slot] = (struct hotkey){ 1, (uintptr_t)hWnd, id, code, x_modifiers(fsModifiers) };
+    hotkeys[slot] = (struct hotkey){ 1, (uintptr_t)hWnd, id, code, mods };
     if (!listening) {
         pthread_t listener;
         listening = pthread_create(&listener, NULL, listen_hotkeys, NULL) == 0;
