@@ -856,6 +856,12 @@ namespace soldatec
 			// Opens the editor tab when frames exist; otherwise starts a new animation.
 			if (this.motoimage != null && this.motoimage.Count > 0)
 			{
+				// Selecting the tab that is already showing raises no SelectedIndexChanged, so
+				// the editor is refilled here.
+				if (this.tabControlMain.SelectedIndex == 1)
+				{
+					this.tabControlMain_SelectedIndexChanged(this, new EventArgs());
+				}
 				this.tabControlMain.SelectedIndex = 1;
 				return;
 			}

@@ -19,6 +19,12 @@ namespace soldatec
             // Cleared before hiding so the next load starts from an empty bar.
             this.progressBarRead.Value = 0;
             this.groupBoxRead.Visible = false;
+            // The file is read on the worker, so a file that is not a GIF fails there.
+            if (e.Error != null)
+            {
+                MessageBox.Show("您选择的文件不是Gif动画文件，导入失败。", "图像错误提示");
+                return;
+            }
             // Called directly, with this form as sender, once loading finishes.
             button1_Click(this, new EventArgs());
         }

@@ -1,15 +1,45 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using soldaTec;
 using Xunit;
 
 namespace soldatec.Tests
 {
     public class GifTests : UITest
     {
+        /// <summary>Writes a GIF of 200x100 frames of these colours.</summary>
+        private static string Gif(string name, params Color[] colors)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            AnimatedGifEncoder gif = new AnimatedGifEncoder();
+            gif.Start(path);
+            gif.SetDelay(200);
+            foreach (Color color in colors)
+            {
+                Bitmap frame = new Bitmap(200, 100);
+                using (Graphics graphics = Graphics.FromImage(frame))
+                {
+                    graphics.Clear(color);
+                }
+                gif.AddFrame(frame);
+            }
+            gif.Finish();
+            return path;
+        }
+
+        /// <summary>Opens the file through 文件→打开 and its dialog; returns the caption of a message that the read shows.</summary>
+        private string Open(string path)
+        {
+            this.Get<OpenFileDialog>("openFileDialogGIF").FileName = path;
+            Answer(DialogResult.OK, this.Get<ToolStripMenuItem>("打开OToolStripMenuItem").PerformClick);
+            return Answer(DialogResult.OK, () => Pump(() => !this.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerRead").IsBusy));
+        }
+
         [Fact]
         public void SavedGifOpensAgainAtStartWithItsFramesScaleAndRate()
         {
@@ -106,6 +136,42 @@ namespace soldatec.Tests
                 Assert.Equal(Color.White.ToArgb(), ((Bitmap)this.Frames[0]).GetPixel(120, 80).ToArgb());
                 Assert.Equal(1, this.Get<TabControl>("tabControlMain").SelectedIndex);
                 Assert.Single(this.Get<ListView>("listView1").Items);
+            });
+        }
+
+        [Fact]
+        public void GifOpenedFromTheEditorIsEditedThroughThePreviewsEditButton()
+        {
+            string first = Gif("soldatec-first.gif", Color.Red, Color.Blue);
+            string second = Gif("soldatec-second.gif", Color.Lime, Color.Yellow, Color.Blue);
+            OnUI(() =>
+            {
+                this.Start();
+                Button edit = (Button)this.Get<Form2>("f2").Controls.Find("buttonEdit", true)[0];
+                Assert.Null(this.Open(first));
+                edit.PerformClick();
+                Assert.Equal(2, this.Get<ListView>("listView1").Items.Count);
+                Assert.Null(this.Open(second));
+                edit.PerformClick();
+                Assert.Equal(3, this.Get<ListView>("listView1").Items.Count);
+                Assert.Equal("总帧数：3", this.Get<Label>("label21").Text);
+                Assert.Same(this.Frames[0], this.Get<PictureBox>("picEdit").Image);
+            });
+        }
+
+        [Fact]
+        public void FileThatIsNotAGifIsRefusedWithAMessageAndAGifOpensAfterwards()
+        {
+            string bad = Path.Combine(Path.GetTempPath(), "soldatec-bad.gif");
+            File.WriteAllText(bad, "not a gif");
+            OnUI(() =>
+            {
+                this.Start();
+                Assert.Equal("图像错误提示", this.Open(bad));
+                Assert.Empty(this.Frames);
+                Assert.Null(this.Open(Gif("soldatec-good.gif", Color.Red)));
+                Assert.Single(this.Frames);
+                Assert.True(this.Get<Form2>("f2").Visible);
             });
         }
     }
