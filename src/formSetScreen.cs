@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -13,6 +14,8 @@ namespace soldatec
         private static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
 
         private bool maximized;
+
+        private readonly Dictionary<Control, Size> edges = new Dictionary<Control, Size>();
 
         public formSetScreen()
         {
@@ -66,6 +69,40 @@ namespace soldatec
                     this.PerformLayout();
                     this.Hide();
                     this.Show();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each control's distance from the right and bottom edges when it was added, which its
+        /// anchors keep.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            this.edges[e.Control] = new Size(this.ClientSize.Width - e.Control.Right, this.ClientSize.Height - e.Control.Bottom);
+        }
+
+        /// <summary>
+        /// Mono skips hidden controls when the window is sized, and measures their anchors again
+        /// from where they stood when they are shown, so controls anchored to the right or bottom
+        /// are put back at their distance from those edges each time the window is shown.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (onMono && this.Visible)
+            {
+                foreach (Control control in this.Controls)
+                {
+                    if ((control.Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == AnchorStyles.Right)
+                    {
+                        control.Left = this.ClientSize.Width - this.edges[control].Width - control.Width;
+                    }
+                    if ((control.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == AnchorStyles.Bottom)
+                    {
+                        control.Top = this.ClientSize.Height - this.edges[control].Height - control.Height;
+                    }
                 }
             }
         }

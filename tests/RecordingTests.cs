@@ -58,6 +58,27 @@ namespace soldatec.Tests
         }
 
         [Fact]
+        public void FramingWindowShowsItsButtonsInItsCornersAfterNewSizedItSmaller()
+        {
+            OnUI(() =>
+            {
+                this.Start();
+                Form fss = this.Get<Form>("fss");
+                this.Get<ToolStripMenuItem>("新建NToolStripMenuItem").PerformClick();
+                Pump(() => fss.Visible);
+                fss.ClientSize = new Size(300, 180);
+                Pump(() => false, 300);
+                fss.Close();
+                this.Get<TabControl>("tabControlMain").SelectedIndex = 0;
+                this.Click("buttonSet");
+                Assert.True(Pump(() => fss.Visible));
+                Size inside = fss.ClientSize;
+                Assert.Equal(new Rectangle(inside.Width - 123, inside.Height - 35, 115, 30), this.Get<Button>("catbutton").Bounds);
+                Assert.Equal(new Rectangle(13, inside.Height - 35, 75, 23), this.Get<Button>("buttonFullscreen").Bounds);
+            });
+        }
+
+        [Fact]
         public void RecordingCountsDownAndStopsItselfAfterDurationTimesRatePlusOneFrames()
         {
             OnUI(() =>
