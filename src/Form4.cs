@@ -151,7 +151,7 @@ namespace soldatec
                 this.Hide();
                 return;
             }
-            MessageBox.Show("注册码不正确，注册失败。", "注册提示");
+            MessageBox.Show(this, "注册码不正确，注册失败。", "注册提示");
         }
 
         /// <summary>
