@@ -53,8 +53,8 @@ namespace soldatec
         /// <summary>
         /// Mono on 64-bit X never reads a maximized window back as Maximized, so asking for Normal
         /// afterwards leaves it full screen. Unmapping the window makes the window manager put it
-        /// back where it stood before, as Windows does. Mono does not lay out the buttons when the
-        /// border changes on a maximized window, so they are laid out before the size goes back.
+        /// back where it stood before, as Windows does; showing it again puts the buttons back in
+        /// their corners (OnVisibleChanged).
         /// </summary>
         public new FormWindowState WindowState
         {
@@ -66,7 +66,6 @@ namespace soldatec
                 base.WindowState = value;
                 if (restore)
                 {
-                    this.PerformLayout();
                     this.Hide();
                     this.Show();
                 }
