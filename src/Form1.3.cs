@@ -23,7 +23,6 @@ namespace soldatec
             if (e.Error != null)
             {
                 MessageBox.Show("您选择的文件不是Gif动画文件，导入失败。", "图像错误提示");
-                return;
             }
             // Called directly, with this form as sender, once loading finishes.
             button1_Click(this, new EventArgs());

@@ -167,8 +167,11 @@ namespace soldatec.Tests
             OnUI(() =>
             {
                 this.Start();
+                Assert.Null(this.Open(Gif("soldatec-first.gif", Color.Blue, Color.Lime)));
+                Assert.True(this.Get<Form2>("f2").Visible);
                 Assert.Equal("图像错误提示", this.Open(bad));
                 Assert.Empty(this.Frames);
+                Assert.False(this.Get<Form2>("f2").Visible);
                 Assert.Null(this.Open(Gif("soldatec-good.gif", Color.Red)));
                 Assert.Single(this.Frames);
                 Assert.True(this.Get<Form2>("f2").Visible);

@@ -1,7 +1,6 @@
 namespace soldatec.Properties {
     
     
-    // This class allows you to handle specific events on the settings class.
     internal sealed partial class Settings {
         
         public Settings() {
