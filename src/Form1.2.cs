@@ -130,7 +130,7 @@ namespace soldatec
 				// The drawing layer is parented to picEdit and sized to it, so mouse coordinates
 				// on it map onto the frame image.
 				this.picEdit.Controls.Add(this.pictureBoxdraw);
-				this.pictureBoxdraw.Location = this.picEdit.Location;
+				this.pictureBoxdraw.Location = new Point(0, 0);
 				this.pictureBoxdraw.Width = this.picEdit.Width;
 				this.pictureBoxdraw.Height = this.picEdit.Height;
 				this.pictureBoxdraw.Visible = true;
@@ -399,6 +399,7 @@ namespace soldatec
 			// point, so the stroke persists between moves.
 			if (this.picdraw == 5)
 			{
+				graphics.Dispose();
 				graphics = Graphics.FromImage(this.pictureBoxdraw.Image);
 				graphics.DrawLine(pen, this.drawstartp, e.Location);
 				this.drawstartp = e.Location;
@@ -413,22 +414,21 @@ namespace soldatec
 				graphics.DrawRectangle(pen, rect3);
 				for (int i = 0; (decimal)i < this.numericUpDownLine.Value; i++)
 				{
-					// SetPixel throws outside the bitmap. Swallowing it lets erasing near an edge
-					// clear just the in-range pixels.
-					try
+					foreach (Point point in new Point[] { new Point(e.Location.X - i, e.Location.Y - i), new Point(e.Location.X - i, e.Location.Y), new Point(e.Location.X, e.Location.Y - i), new Point(e.Location.X + i, e.Location.Y + i), new Point(e.Location.X + i, e.Location.Y), new Point(e.Location.X, e.Location.Y + i) })
 					{
-						this.imgedit.SetPixel(e.Location.X - i, e.Location.Y - i, Color.FromArgb(0, 0, 0, 0));
-						this.imgedit.SetPixel(e.Location.X - i, e.Location.Y, Color.FromArgb(0, 0, 0, 0));
-						this.imgedit.SetPixel(e.Location.X, e.Location.Y - i, Color.FromArgb(0, 0, 0, 0));
-						this.imgedit.SetPixel(e.Location.X + i, e.Location.Y + i, Color.FromArgb(0, 0, 0, 0));
-						this.imgedit.SetPixel(e.Location.X + i, e.Location.Y, Color.FromArgb(0, 0, 0, 0));
-						this.imgedit.SetPixel(e.Location.X, e.Location.Y + i, Color.FromArgb(0, 0, 0, 0));
-					}
-					catch (Exception)
-					{
+						// SetPixel throws outside the bitmap. Swallowing it for each pixel lets
+						// erasing near an edge clear just the in-range pixels.
+						try
+						{
+							this.imgedit.SetPixel(point.X, point.Y, Color.FromArgb(0, 0, 0, 0));
+						}
+						catch (Exception)
+						{
+						}
 					}
 				}
 			}
+			pen.Dispose();
 			graphics.Dispose();
 		}
 
@@ -470,6 +470,7 @@ namespace soldatec
 				this.drawstartp = e.Location;
 			}
 			this.pictureBoxdraw.Refresh();
+			pen.Dispose();
 			graphics.Dispose();
 			this.drawstart = false;
 		}
@@ -616,7 +617,7 @@ namespace soldatec
 				// Ascending sort is by item text. The 4-digit zero padding keeps text order equal
 				// to frame order up to 9999 frames.
 				this.listView1.Sorting = SortOrder.Ascending;
-			 	Image image = new Bitmap (this.picEdit.Image.Width, this.picEdit.Height);
+			 	Image image = new Bitmap (this.picEdit.Image.Width, this.picEdit.Image.Height);
 				// Checked leaves the new frame transparent; unchecked fills it white. The same
 				// rule applies to appended frames.
 				if (!this.checkBoxLVBG.Checked)
@@ -644,6 +645,9 @@ namespace soldatec
 					this.listView1.Items[i].Text = (i + 2).ToString().PadLeft(4, '0');
 				}
 				this.listView1.Items.Insert((int)this.labelTag.Tag, listViewItem);
+				// The frame being edited moved down one place, so the selection follows it.
+				this.labelTag.Tag = (int)this.labelTag.Tag + 1;
+				this.labelTag.Text = "选定编辑的帧：" + ((int)this.labelTag.Tag + 1).ToString();
 				this.listView1.Refresh();
 			}
 			this.label21.Text = "总帧数：" + this.listView1.Items.Count;
@@ -651,7 +655,7 @@ namespace soldatec
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			Image image = new Bitmap(this.picEdit.Image.Width, this.picEdit.Height);
+			Image image = new Bitmap(this.picEdit.Image.Width, this.picEdit.Image.Height);
 			if (!this.checkBoxLVBG.Checked)
 			{
 				Graphics graphics = Graphics.FromImage(image);
@@ -687,7 +691,7 @@ namespace soldatec
 				return;
 			}
 			Graphics graphics = Graphics.FromImage(this.picEdit.Image);
-			Rectangle rectangle = new Rectangle(this.picEdit.Location, this.picEdit.Size);
+			Rectangle rectangle = new Rectangle(new Point(0, 0), this.picEdit.Size);
 			graphics.DrawImage(Clipboard.GetImage(), rectangle, new Rectangle(0, 0, Clipboard.GetImage().Width, Clipboard.GetImage().Height), GraphicsUnit.Pixel);
 			graphics.Dispose();
 			this.picEdit.Refresh();

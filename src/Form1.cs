@@ -596,6 +596,8 @@ namespace soldatec {
             // not to the live size of pic. If those fields are still 0 the Bitmap constructor
             // throws, and captureTag drops the frame silently.
             img = new Bitmap(bitmap, imgWidth, imgHeight);
+            graphics.Dispose();
+            bitmap.Dispose();
             posX = 0;
             posY = 0;
             imgW = img.Width;
@@ -616,18 +618,26 @@ namespace soldatec {
                 System.Drawing.Point point3 = new System.Drawing.Point(imgw - 158, imgh - 18);
                 Brush brush = new SolidBrush(Color.FromArgb(255, Color.Black));
                 Brush brush2 = new SolidBrush(Color.FromArgb(255, Color.Black));
-                graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 12f), brush, point2);
-                graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 12f), brush2, point3);
-                graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 12f), new SolidBrush(Color.White), point);
+                System.Drawing.Font font = new System.Drawing.Font("黑体", 12f);
+                graph.DrawString(textBoxTitle.Text, font, brush, point2);
+                graph.DrawString(textBoxTitle.Text, font, brush2, point3);
+                graph.DrawString(textBoxTitle.Text, font, Brushes.White, point);
+                font.Dispose();
+                brush.Dispose();
+                brush2.Dispose();
             } else {
                 System.Drawing.Point point4 = new System.Drawing.Point(imgw - 360, imgh - 40);
                 System.Drawing.Point point5 = new System.Drawing.Point(imgw - 359, imgh - 39);
                 System.Drawing.Point point6 = new System.Drawing.Point(imgw - 358, imgh - 38);
                 Brush brush3 = new SolidBrush(Color.FromArgb(255, Color.Black));
                 Brush brush4 = new SolidBrush(Color.FromArgb(255, Color.Black));
-                graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 24f), brush3, point5);
-                graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 24f), brush4, point6);
-                graph.DrawString(textBoxTitle.Text, new System.Drawing.Font("黑体", 24f), new SolidBrush(Color.White), point4);
+                System.Drawing.Font font2 = new System.Drawing.Font("黑体", 24f);
+                graph.DrawString(textBoxTitle.Text, font2, brush3, point5);
+                graph.DrawString(textBoxTitle.Text, font2, brush4, point6);
+                graph.DrawString(textBoxTitle.Text, font2, Brushes.White, point4);
+                font2.Dispose();
+                brush3.Dispose();
+                brush4.Dispose();
             }
         }
 

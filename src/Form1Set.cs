@@ -373,6 +373,8 @@ namespace soldatec
                 // frames in motoimage stay unchanged.
                 this.addtitle(graphics, width, height);
                 encoder.AddFrame(image);
+                graphics.Dispose();
+                image.Dispose();
                 // The percentage comes from the index before this frame. Four frames report 0, 25,
                 // 50 and 75, so the bar never reaches 100 inside the loop.
                 this.processRate = (i * 100) / this.motoimage.Count;
@@ -397,11 +399,16 @@ namespace soldatec
             this.label14.Visible = false;
             this.progressBar2.Visible = false;
             this.label29.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show("动图文件生成失败：" + e.Error.Message, "动画专家提示");
+                return;
+            }
             string fileName = this.saveFileDialog1.FileName;
             try
             {
                 // A failure to open the viewer is ignored so the clipboard step below still runs.
-                Process.Start("iexplore.exe", fileName);
+                Process.Start("iexplore.exe", "\"" + fileName + "\"");
             }
             catch (Exception)
             {
@@ -445,16 +452,25 @@ namespace soldatec
             graphics.FillRectangle(Brushes.White, 0, 0, this.imgWidth, this.imgHeight);
             Font font = new Font("宋体", (float) ((num * 3) / 4));
             graphics.DrawString(this.textBoxTitle.Text, font, Brushes.Red, point);
+            font.Dispose();
             Image image = Resources.renvivikP;
             graphics.DrawImage(image, 0, 0);
             // The footer line is anchored 200 px from the right edge and 25 px from the bottom.
             Point point2 = new Point(this.imgWidth - 200, this.imgHeight - 0x19);
-            graphics.DrawString("本视频录制软件由闻道信息科技研发，请访问www.renvivik.example", new Font("宋体", 15f), Brushes.Red, point2);
+            Font font2 = new Font("宋体", 15f);
+            graphics.DrawString("本视频录制软件由闻道信息科技研发，请访问www.renvivik.example", font2, Brushes.Red, point2);
+            font2.Dispose();
+            graphics.Dispose();
             this.img = bitmap;
         }
 
         private void buttonTitle_Click(object sender, EventArgs e)
         {
+            // A save still encoding keeps the worker and the chosen file name until it completes.
+            if (this.backgroundWorkerSave.IsBusy)
+            {
+                return;
+            }
             this.tabControl1.SelectedIndex = 0;
             this.progressBar1.Value = 0;
             this.progressBar1.Visible = true;
@@ -740,9 +756,9 @@ namespace soldatec
             this.picEdit.Refresh();
             int num = 10;
             // Thumbnails are 160 px wide, with height kept in proportion. For example, an 800x600
-            // frame gives 120.
+            // frame gives 120. ImageList takes at most 256, so a taller thumbnail is cut to 250.
             float num2 = 160f * (((float) this.picEdit.Image.Height) / ((float) this.picEdit.Image.Width));
-            if (num > 0xff)
+            if (num2 > 0xff)
             {
                 num = 250;
             }

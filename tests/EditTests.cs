@@ -33,6 +33,10 @@ namespace soldatec.Tests
                 tabs.SelectedIndex = 1;
                 Assert.Equal(2, this.Get<ListView>("listView1").Items.Count);
                 Assert.Same(this.Frames[0], this.Get<PictureBox>("picEdit").Image);
+                this.Frames.Insert(0, new Bitmap(100, 200));
+                tabs.SelectedIndex = 0;
+                tabs.SelectedIndex = 1;
+                Assert.Equal(new Size(160, 250), this.Get<ImageList>("imageList1").ImageSize);
             });
         }
 
@@ -51,6 +55,8 @@ namespace soldatec.Tests
                 this.Click("buttonInsert");
                 Assert.Equal(Color.White.ToArgb(), this.Frame(1).GetPixel(5, 5).ToArgb());
                 Assert.Equal(Color.Lime.ToArgb(), this.Frame(2).GetPixel(5, 5).ToArgb());
+                Assert.Equal("选定编辑的帧：3", this.Get<Label>("labelTag").Text);
+                Assert.Equal(2, this.Get<Label>("labelTag").Tag);
                 this.Get<CheckBox>("checkBoxLVBG").Checked = true;
                 this.Click("button2");
                 Assert.Equal(0, this.Frame(3).GetPixel(5, 5).A);
@@ -163,11 +169,14 @@ namespace soldatec.Tests
         {
             OnUI(() =>
             {
-                this.Edit(B);
+                this.Start();
+                this.Frames.Add(new Bitmap(2000, 2000));
+                this.Get<TabControl>("tabControlMain").SelectedIndex = 1;
+                this.Get<Panel>("panel1").AutoScrollPosition = new Point(0, 300);
                 TabControl tools = this.Get<TabControl>("tabControl1");
                 tools.SelectedIndex = 3;
                 PictureBox layer = this.Get<PictureBox>("pictureBoxdraw");
-                Assert.True(layer.Visible && layer.Parent == this.Get<PictureBox>("picEdit"));
+                Assert.True(layer.Visible && layer.Parent == this.Get<PictureBox>("picEdit") && layer.Location == Point.Empty);
                 void Draw(string tool, int x1, int y1, int x2, int y2)
                 {
                     this.Click(tool);

@@ -70,6 +70,29 @@ namespace soldatec.Tests
         }
 
         [Fact]
+        public void SaveWaitsForTheOneEncodingAndAFailedSaveSaysSo()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "soldatec-busy.gif");
+            File.Delete(path);
+            OnUI(() =>
+            {
+                this.Start();
+                this.Load(Color.Red, Color.Blue);
+                System.ComponentModel.BackgroundWorker worker = this.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave");
+                ToolStripStatusLabel ready = this.Get<ToolStripStatusLabel>("labelReady");
+                ToolStripMenuItem save = this.Get<ToolStripMenuItem>("保存SToolStripMenuItem");
+                this.Get<SaveFileDialog>("saveFileDialog1").FileName = path;
+                Answer(DialogResult.OK, save.PerformClick);
+                Assert.True(worker.IsBusy);
+                Assert.Null(Answer(DialogResult.Cancel, save.PerformClick));
+                Assert.True(Pump(() => ready.Text.Contains(path)));
+                this.Get<SaveFileDialog>("saveFileDialog1").FileName = Path.Combine(path, "in-a-file.gif");
+                Assert.Equal("动画专家提示", Answer(DialogResult.OK, () => { worker.RunWorkerAsync(); Pump(() => !worker.IsBusy); }));
+                Assert.DoesNotContain("in-a-file", ready.Text);
+            });
+        }
+
+        [Fact]
         public void PreviewPlaysEveryFrameScaledAndStopsWhenEndedOrClosed()
         {
             OnUI(() =>
