@@ -270,13 +270,13 @@ namespace soldatec
 			// first may have changed it.
 			if (this.checkBoximg.Checked && this.pictureBoxT.Image != null)
 			{
-				if ((float)this.pictureBoxT.Image.Width / (float)this.pictureBoxT.Image.Height < (float)this.pictureBoxT.Width / (float)this.pictureBoxT.Height)
+				if ((float)this.pictureBoxT.Image.Width / this.pictureBoxT.Image.Height < (float)this.pictureBoxT.Width / this.pictureBoxT.Height)
 				{
-					this.pictureBoxT.Height = (int)((float)this.pictureBoxT.Image.Height / (float)this.pictureBoxT.Image.Width * this.pictureBoxT.Width);
+					this.pictureBoxT.Height = (int)((float)this.pictureBoxT.Image.Height / this.pictureBoxT.Image.Width * this.pictureBoxT.Width);
 				}
-				if ((float)this.pictureBoxT.Image.Width / (float)this.pictureBoxT.Image.Height >= (float)this.pictureBoxT.Width / (float)this.pictureBoxT.Height)
+				if ((float)this.pictureBoxT.Image.Width / this.pictureBoxT.Image.Height >= (float)this.pictureBoxT.Width / this.pictureBoxT.Height)
 				{
-					this.pictureBoxT.Width = (int)((float)this.pictureBoxT.Image.Width / (float)this.pictureBoxT.Image.Height * this.pictureBoxT.Height);
+					this.pictureBoxT.Width = (int)((float)this.pictureBoxT.Image.Width / this.pictureBoxT.Image.Height * this.pictureBoxT.Height);
 				}
 			}
 		}
@@ -327,25 +327,25 @@ namespace soldatec
 			this.refreshListView();
 			if (this.checkBoxPIC.Checked)
 			{
-				// With N = numericUpDownPIC, num cycles 1..2N and only num < N stamps. For N = 3
+				// With N = numericUpDownPIC, cycle runs 1..2N and only cycle < N stamps. For N = 3
 				// that stamps 2 frames, skips 4, then repeats. N = 0 stamps every following frame,
 				// and N = 1 stamps none.
 				int i = (int)this.labelTag.Tag + 1;
-				int num = 1;
+				int cycle = 1;
 				for (int j = i; j < this.listView1.Items.Count; j++)
 				{
-					if (num > (int)this.numericUpDownPIC.Value * 2)
+					if (cycle > (int)this.numericUpDownPIC.Value * 2)
 					{
-						num = 1;
+						cycle = 1;
 					}
-					if (num < (int)this.numericUpDownPIC.Value || (int)this.numericUpDownPIC.Value == 0 )
+					if (cycle < (int)this.numericUpDownPIC.Value || (int)this.numericUpDownPIC.Value == 0 )
 					{
 						graphics = Graphics.FromImage(this.motoimage[j]);
 						graphics.DrawImage(this.pictureBoxT.Image, rectangle, new Rectangle(0, 0, this.pictureBoxT.Image.Width, this.pictureBoxT.Image.Height), GraphicsUnit.Pixel);
 						graphics.Dispose();
 						this.refreshListViewW(j);
 					}
-					num++;
+					cycle++;
 				}
 			}
 		}
@@ -373,7 +373,7 @@ namespace soldatec
 			this.picEdit.Refresh();
 			Graphics graphics = this.pictureBoxdraw.CreateGraphics();
 			Pen pen = new Pen(this.buttoncolor2.BackColor);
-			pen.Width = (float)(int)this.numericUpDownLine.Value;
+			pen.Width = (int)this.numericUpDownLine.Value;
 			if (this.picdraw == 1)
 			{
 				graphics.DrawLine(pen, this.drawstartp, e.Location);
@@ -408,11 +408,10 @@ namespace soldatec
 			// line width. The white square is only an on-screen cursor outline.
 			if (this.picdraw == 6)
 			{
-				Point location = e.Location;
-				Rectangle rect3 = new Rectangle(location.X - (int)this.numericUpDownLine.Value, e.Location.Y - (int)this.numericUpDownLine.Value, (int)this.numericUpDownLine.Value * 2, (int)this.numericUpDownLine.Value * 2);
+				Rectangle rect3 = new Rectangle(e.Location.X - (int)this.numericUpDownLine.Value, e.Location.Y - (int)this.numericUpDownLine.Value, (int)this.numericUpDownLine.Value * 2, (int)this.numericUpDownLine.Value * 2);
 				pen.Color = Color.White;
 				graphics.DrawRectangle(pen, rect3);
-				for (int i = 0; (decimal)i < this.numericUpDownLine.Value; i++)
+				for (int i = 0; i < this.numericUpDownLine.Value; i++)
 				{
 					foreach (Point point in new Point[] { new Point(e.Location.X - i, e.Location.Y - i), new Point(e.Location.X - i, e.Location.Y), new Point(e.Location.X, e.Location.Y - i), new Point(e.Location.X + i, e.Location.Y + i), new Point(e.Location.X + i, e.Location.Y), new Point(e.Location.X, e.Location.Y + i) })
 					{
@@ -440,7 +439,7 @@ namespace soldatec
 			}
 			Graphics graphics = Graphics.FromImage(this.pictureBoxdraw.Image);
 			Pen pen = new Pen(this.buttoncolor2.BackColor);
-			pen.Width = (float)(int)this.numericUpDownLine.Value;
+			pen.Width = (int)this.numericUpDownLine.Value;
 			// No eraser branch here, because erasing was already applied to imgedit during the
 			// moves.
 			if (this.picdraw == 1)
@@ -481,27 +480,25 @@ namespace soldatec
 		/// </summary>
 		private Rectangle recget(MouseEventArgs e)
 		{
-			int num = 0;
-			int num2 = 0;
+			int x = 0;
+			int y = 0;
 			if (this.drawstartp.X > e.Location.X)
 			{
-				Point location = e.Location;
-				num = location.X;
+				x = e.Location.X;
 			}
 			else
 			{
-				num = this.drawstartp.X;
+				x = this.drawstartp.X;
 			}
 			if (this.drawstartp.Y > e.Location.Y)
 			{
-				Point location2 = e.Location;
-				num2 = location2.Y;
+				y = e.Location.Y;
 			}
 			else
 			{
-				num2 = this.drawstartp.Y;
+				y = this.drawstartp.Y;
 			}
-			return new Rectangle(num, num2, Math.Abs(e.Location.X - this.drawstartp.X), Math.Abs(e.Location.Y - this.drawstartp.Y));
+			return new Rectangle(x, y, Math.Abs(e.Location.X - this.drawstartp.X), Math.Abs(e.Location.Y - this.drawstartp.Y));
 		}
 
 		private void buttonDrawline_Click(object sender, EventArgs e)
@@ -754,7 +751,7 @@ namespace soldatec
 					this.progressBarRead.Value = 20;
 					this.groupBoxRead.Visible = true;
 					this.backgroundWorkerRead.RunWorkerAsync();
-					this.numericUpDownFPS2.Value = (decimal)this.workFps;
+					this.numericUpDownFPS2.Value = this.workFps;
 				}
 				catch (Exception)
 				{

@@ -569,9 +569,7 @@ namespace soldatec {
         private void catchScreen(out int posX, out int posY, out int imgW, out int imgH) {
             Bitmap bitmap = null;
             Graphics graphics = null;
-            _ = Screen.PrimaryScreen.Bounds;
             // Frames are always captured at 24 bpp, whatever setPixelFormat held before.
-            setPixelFormat = PixelFormat.Format24bppRgb;
             setPixelFormat = PixelFormat.Format24bppRgb;
             Rectangle rectArea = default(Rectangle);
             mousePX0 = pic.PointToScreen(new Point(0, 0)).X;
@@ -646,11 +644,11 @@ namespace soldatec {
 
         private void captureTag() {
             try {
-                int num = 0;
-                int num2 = 0;
+                int x = 0;
+                int y = 0;
                 int w = 0;
                 int h = 0;
-                catchScreen(out num, out num2, out w, out h);
+                catchScreen(out x, out y, out w, out h);
                 // main 1 appends to the recording. main 0 only refreshes the live preview in pic.
                 if (main == 1) {
                     motoimage.Add(img);
@@ -701,8 +699,8 @@ namespace soldatec {
         /// It returns true so enumeration continues.
         /// </summary>
         public bool Report(int hwnd, int lParam) {
-            int num = GetParent(hwnd);
-            if (num == 0 && IsWindowVisible(hwnd) == 1) {
+            int parent = GetParent(hwnd);
+            if (parent == 0 && IsWindowVisible(hwnd) == 1) {
                 StringBuilder stringBuilder = new StringBuilder(512);
                 GetWindowText(hwnd, stringBuilder, stringBuilder.Capacity);
                 if (stringBuilder.Length > 0 && hwnd != (int)Handle) {
@@ -788,7 +786,6 @@ namespace soldatec {
                         listView1.Clear();
                     }
                     motoimage = new List<Image>();
-                    _ = Screen.PrimaryScreen.Bounds;
                     main = 1;
                     buttonPause.Enabled = true;
                     titleAdd();

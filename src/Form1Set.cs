@@ -87,9 +87,7 @@ namespace soldatec
             this.buttonPause.Enabled = false;
             this.buttonShow.Enabled = false;
             this.buttonTitle.Enabled = false;
-            int w;
-            int h;
-            this.catchScreenSize(out w, out h, out this.imgWidth, out this.imgHeight);
+            this.catchScreenSize(out int _, out int _, out this.imgWidth, out this.imgHeight);
             this.fss.Controls.Add(this.pic);
             this.fssControls();
             this.pic.Dock = DockStyle.Fill;
@@ -112,8 +110,8 @@ namespace soldatec
             base.Height = 520;
             try
             {
-                InstalledFontCollection onCollection = new InstalledFontCollection();
-                foreach (FontFamily family in onCollection.Families)
+                InstalledFontCollection fonts = new InstalledFontCollection();
+                foreach (FontFamily family in fonts.Families)
                 {
                     // Each family is inserted at the front, so the list ends in reverse of
                     // enumeration order.
@@ -127,21 +125,21 @@ namespace soldatec
             this.comboBoxFontSty.SelectedIndex = 0;
             // All 26 files, 0.png to 25.png, must exist under images. Image.FromFile throws for a
             // missing file, and this loop sits outside any try.
-            string[] array = new string[0x1a];
-            for (int j = 0; j < 0x1a; j++)
+            string[] pictureFiles = new string[26];
+            for (int j = 0; j < 26; j++)
             {
-                array[j] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", j.ToString() + ".png");
+                pictureFiles[j] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", j.ToString() + ".png");
             }
             ImageList list = new ImageList {
                 ImageSize = new Size(50, 50)
             };
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < pictureFiles.Length; i++)
             {
                 ListViewItem item = new ListViewItem {
                     Text = ""
                 };
-                list.Images.Add(array[i], Image.FromFile(array[i]));
-                item.Tag = array[i];
+                list.Images.Add(pictureFiles[i], Image.FromFile(pictureFiles[i]));
+                item.Tag = pictureFiles[i];
                 item.ImageIndex = i;
                 this.listView2.Items.Add(item);
             }
@@ -152,7 +150,7 @@ namespace soldatec
             // the GIF path. The path is read in the background.
             if (base.Tag != null)
             {
-                this.gifpath = ((string[]) base.Tag)[0].ToString();
+                this.gifpath = ((string[]) base.Tag)[0];
                 this.motoimage.Clear();
                 this.listView1.Clear();
                 this.progressBarRead.Value = 20;
@@ -252,9 +250,7 @@ namespace soldatec
 
         private void comboBoxType_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            int w;
-            int h;
-            this.catchScreenSize(out w, out h, out this.imgWidth, out this.imgHeight);
+            this.catchScreenSize(out int _, out int _, out this.imgWidth, out this.imgHeight);
         }
 
         private void buttonSetSCREEN_Click(object sender, EventArgs e)
@@ -347,23 +343,23 @@ namespace soldatec
         {
             // numQxd is a percentage. For example, 70 gives 0.7, and an 800x600 frame is saved at
             // 560x420, with the fraction truncated.
-            float num = (float) (this.numQxd.Value / 100M);
+            float scale = (float) (this.numQxd.Value / 100M);
             string filename = this.saveFileDialog1.FileName;
             AnimatedGifEncoder encoder = new AnimatedGifEncoder();
             encoder.Start(filename);
             // Frame delay is whole milliseconds, 1000 / workFps. For example, 15 fps gives 66 ms.
             // workFps must be above zero. A repeat count of 0 makes the GIF loop forever.
-            encoder.SetDelay(0x3e8 / this.workFps);
+            encoder.SetDelay(1000 / this.workFps);
             encoder.SetRepeat(0);
             // At most 10000 frames are encoded. The loop ends earlier when motoimage runs out.
-            for (int i = 0; i < 0x2710; i++)
+            for (int i = 0; i < 10000; i++)
             {
                 if (this.motoimage.Count <= i)
                 {
                     break;
                 }
-                int width = (int) (this.motoimage[i].Width * num);
-                int height = (int) (this.motoimage[i].Height * num);
+                int width = (int) (this.motoimage[i].Width * scale);
+                int height = (int) (this.motoimage[i].Height * scale);
                 Image image = new Bitmap(width, height);
                 Graphics graphics = Graphics.FromImage(image);
                 graphics.InterpolationMode = InterpolationMode.High;
@@ -429,34 +425,34 @@ namespace soldatec
             {
                 return;
             }
-            int num = 20;
+            int fontSize = 20;
             // Font size is the smaller of 70% of the width split over the characters and 30% of
             // the height. For example, 800x600 with 10 characters gives min(56, 180) = 56, so the
             // point size is 42 and the text starts at (120, 244). The length check above keeps
             // this division from hitting zero.
-            int num2 = ((this.imgWidth * 7) / 10) / this.textBoxTitle.Text.Length;
-            int num3 = (this.imgHeight * 3) / 10;
-            if (num3 > num2)
+            int widthSize = ((this.imgWidth * 7) / 10) / this.textBoxTitle.Text.Length;
+            int heightSize = (this.imgHeight * 3) / 10;
+            if (heightSize > widthSize)
             {
-                num = num2;
+                fontSize = widthSize;
             }
             else
             {
-                num = num3;
+                fontSize = heightSize;
             }
-            Point point = new Point((this.imgWidth / 2) - ((this.textBoxTitle.Text.Length * num) / 2), (this.imgHeight / 2) - num);
+            Point point = new Point((this.imgWidth / 2) - ((this.textBoxTitle.Text.Length * fontSize) / 2), (this.imgHeight / 2) - fontSize);
             Bitmap bitmap = null;
             Graphics graphics = null;
             bitmap = new Bitmap(this.imgWidth, this.imgHeight, this.setPixelFormat);
             graphics = Graphics.FromImage(bitmap);
             graphics.FillRectangle(Brushes.White, 0, 0, this.imgWidth, this.imgHeight);
-            Font font = new Font("宋体", (float) ((num * 3) / 4));
+            Font font = new Font("宋体", (fontSize * 3) / 4);
             graphics.DrawString(this.textBoxTitle.Text, font, Brushes.Red, point);
             font.Dispose();
             Image image = Resources.renvivikP;
             graphics.DrawImage(image, 0, 0);
             // The footer line is anchored 200 px from the right edge and 25 px from the bottom.
-            Point point2 = new Point(this.imgWidth - 200, this.imgHeight - 0x19);
+            Point point2 = new Point(this.imgWidth - 200, this.imgHeight - 25);
             Font font2 = new Font("宋体", 15f);
             graphics.DrawString("本视频录制软件由闻道信息科技研发，请访问www.renvivik.example", font2, Brushes.Red, point2);
             font2.Dispose();
@@ -543,17 +539,17 @@ namespace soldatec
         private void fssControls()
         {
             this.catbutton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.catbutton.Location = new Point(210, 0xc5);
+            this.catbutton.Location = new Point(210, 197);
             this.catbutton.Text = "开始录像(F2停止）";
             this.catbutton.BackColor = Color.Red;
             this.catbutton.ForeColor = Color.White;
-            this.catbutton.Size = new Size(0x73, 30);
+            this.catbutton.Size = new Size(115, 30);
             this.catbutton.Click += new EventHandler(this.buttonStartCap_Click);
             this.catbutton.Visible = true;
             this.buttonFullscreen.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.buttonFullscreen.Location = new Point(13, 0xc5);
+            this.buttonFullscreen.Location = new Point(13, 197);
             this.buttonFullscreen.Name = "buttonFullscreen";
-            this.buttonFullscreen.Size = new Size(0x4b, 0x17);
+            this.buttonFullscreen.Size = new Size(75, 23);
             this.buttonFullscreen.TabIndex = 2;
             this.buttonFullscreen.Text = "全屏";
             this.buttonFullscreen.UseVisualStyleBackColor = true;
@@ -563,14 +559,14 @@ namespace soldatec
             this.lb.AutoSize = true;
             this.lb.Font = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
             this.lb.ForeColor = Color.Red;
-            this.lb.Location = new Point(0x4c, 0x4e);
+            this.lb.Location = new Point(76, 78);
             this.lb.Name = "lb";
-            this.lb.Size = new Size(0xb2, 0x30);
+            this.lb.Size = new Size(178, 48);
             this.lb.TabIndex = 0;
             this.lb.Text = "对准录像的屏幕位置。\r\n\r\n可拖放、拖大小。";
             this.lb.TextAlign = ContentAlignment.MiddleCenter;
             this.fss.Opacity = 0.7;
-            this.fss.ClientSize = new Size(0x14d, 0xe8);
+            this.fss.ClientSize = new Size(333, 232);
             this.fss.WindowState = FormWindowState.Normal;
             this.fss.FormBorderStyle = FormBorderStyle.SizableToolWindow;
             this.fss.Controls.Add(this.lb);
@@ -591,7 +587,7 @@ namespace soldatec
             }
             else
             {
-                this.fss.ClientSize = new Size(0x14d, 0xe8);
+                this.fss.ClientSize = new Size(333, 232);
                 this.fss.FormBorderStyle = FormBorderStyle.SizableToolWindow;
                 this.fss.WindowState = FormWindowState.Normal;
                 this.buttonFullscreen.Text = "全屏";
@@ -600,9 +596,7 @@ namespace soldatec
 
         private void button1_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            bool visible = this.f2.Visible;
-            if (!visible)
+            if (!this.f2.Visible)
             {
                 // Preview opens only when there is at least one frame. The window is the first
                 // frame at the chosen scale plus a 70 px margin each way.
@@ -610,23 +604,23 @@ namespace soldatec
                 {
                     this.fss.Hide();
                     this.buttonSet.Text = "开始录像";
-                    float num = (float) (this.numQxd.Value / 100M);
+                    float scale = (float) (this.numQxd.Value / 100M);
                     this.ik = this.ikset;
-                    this.f2.Width = (int) (this.motoimage[0].Width * num) + 70;
-                    this.f2.Height = (int) (this.motoimage[0].Height * num) + 70;
+                    this.f2.Width = (int) (this.motoimage[0].Width * scale) + 70;
+                    this.f2.Height = (int) (this.motoimage[0].Height * scale) + 70;
                     this.f2.StartPosition = FormStartPosition.CenterScreen;
                     this.f2.Tag = "pre";
                     this.f2.Show();
                     // The timer interval uses the same 1000 / workFps rule as the saved delay, so
                     // the preview plays at the saved speed.
-                    this.timerMouse.Interval = 0x3e8 / this.workFps;
+                    this.timerMouse.Interval = 1000 / this.workFps;
                     this.timerMouse.Start();
                     this.buttonShow.Text = "结束预览";
                     this.M4.Text = "结束预览";
                     this.labelReady.Text = "预览结束后，您可调节清晰度后再观查效果";
                 }
             }
-            else if (visible == flag)
+            else
             {
                 this.f2.Hide();
                 this.timerMouse.Stop();
@@ -754,25 +748,25 @@ namespace soldatec
             base.WindowState = FormWindowState.Maximized;
             this.tabControlMain.Refresh();
             this.picEdit.Refresh();
-            int num = 10;
+            int thumbHeight = 10;
             // Thumbnails are 160 px wide, with height kept in proportion. For example, an 800x600
             // frame gives 120. ImageList takes at most 256, so a taller thumbnail is cut to 250.
-            float num2 = 160f * (((float) this.picEdit.Image.Height) / ((float) this.picEdit.Image.Width));
-            if (num2 > 0xff)
+            float scaledHeight = 160f * (((float) this.picEdit.Image.Height) / this.picEdit.Image.Width);
+            if (scaledHeight > 255)
             {
-                num = 250;
+                thumbHeight = 250;
             }
             else
             {
-                num = (int) num2;
+                thumbHeight = (int) scaledHeight;
             }
             this.imageList1 = new ImageList();
             this.listView1.Clear();
-            this.imageList1.ImageSize = new Size(160, num);
+            this.imageList1.ImageSize = new Size(160, thumbHeight);
             this.listView1.LargeImageList = this.imageList1;
             // Up to 999 thumbnails are listed, labelled from 0001. The loop stops once every frame
             // in motoimage has one.
-            for (int i = 1; i < 0x3e8; i++)
+            for (int i = 1; i < 1000; i++)
             {
                 ListViewItem item = new ListViewItem();
                 if (this.motoimage.Count == (i - 1))
@@ -837,18 +831,18 @@ namespace soldatec
                 // The unboxing cast throws if anything else is stored there. Frames after the
                 // current one start at index + 1.
                 int index = ((int) this.labelTag.Tag) + 1;
-                int num2 = 1;
+                int cycle = 1;
                 for (int i = index; i < this.listView1.Items.Count; i++)
                 {
                     // The counter cycles through 1..2n, where n is numericUDSS, and a frame is
                     // drawn only while the counter is below n. With n = 3 the text lands on 2
                     // frames, then skips 4, over and over. With n = 0 every later frame gets the
                     // text.
-                    if (num2 > (((int) this.numericUDSS.Value) * 2))
+                    if (cycle > (((int) this.numericUDSS.Value) * 2))
                     {
-                        num2 = 1;
+                        cycle = 1;
                     }
-                    if ((num2 < ((int) this.numericUDSS.Value)) || (((int) this.numericUDSS.Value) == 0))
+                    if ((cycle < ((int) this.numericUDSS.Value)) || (((int) this.numericUDSS.Value) == 0))
                     {
                         graphics = Graphics.FromImage(this.motoimage[i]);
                         if (this.checkBoxwz.Checked)
@@ -864,7 +858,7 @@ namespace soldatec
                         graphics.Dispose();
                         this.refreshListViewW(i);
                     }
-                    num2++;
+                    cycle++;
                 }
             }
         }
