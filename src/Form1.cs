@@ -23,19 +23,19 @@ namespace soldatec {
         /// <summary>
         /// Values used: 0 is live preview, 1 is recording, 2 makes the capture tick do nothing.
         /// </summary>
-        private int main;
+        private int captureMode;
 
-        private Point mousePox = new Point();
+        private Point mousePos = new Point();
 
-        private Point oldTagmousePox = new Point();
+        private Point oldTagMousePos = new Point();
 
-        private Point oldMousePox = new Point();
+        private Point oldMousePos = new Point();
 
         private Image img;
 
-        private int tagCode;
+        private int recordedFrames;
 
-        private int oldtagCode;
+        private int oldRecordedFrames;
 
         private int oldforeGroundWindowH;
 
@@ -83,9 +83,9 @@ namespace soldatec {
 
         private int imgHeight;
 
-        private int mousePX0;
+        private int captureX;
 
-        private int mousePY0;
+        private int captureY;
 
         private int oldSourceX;
 
@@ -95,9 +95,9 @@ namespace soldatec {
 
         private Rectangle windowRect;
 
-        private int ik;
+        private int previewFrame;
 
-        private int ikset;
+        private int previewLoopStart;
 
         private Button catbutton = new Button();
 
@@ -572,22 +572,22 @@ namespace soldatec {
             // Frames are always captured at 24 bpp, whatever setPixelFormat held before.
             setPixelFormat = PixelFormat.Format24bppRgb;
             Rectangle rectArea = default(Rectangle);
-            mousePX0 = pic.PointToScreen(new Point(0, 0)).X;
-            mousePY0 = pic.PointToScreen(new Point(0, 0)).Y;
+            captureX = pic.PointToScreen(new Point(0, 0)).X;
+            captureY = pic.PointToScreen(new Point(0, 0)).Y;
             rectArea.Size = new Size(pic.Width, pic.Height);
             bitmap = new Bitmap(rectArea.Width, rectArea.Height, setPixelFormat);
             graphics = Graphics.FromImage(bitmap);
             // The capture starts at the client origin of pic on screen and copies exactly pic's
             // current size.
-            graphics.CopyFromScreen(mousePX0, mousePY0, 0, 0, rectArea.Size, CopyPixelOperation.SourceCopy);
+            graphics.CopyFromScreen(captureX, captureY, 0, 0, rectArea.Size, CopyPixelOperation.SourceCopy);
             if (checkBoxMouse.Checked) {
-                GetCursorPos(ref mousePox);
+                GetCursorPos(ref mousePos);
                 // GetCursorPos gives screen coordinates. Subtracting the capture origin places the
                 // pointer inside the bitmap. Only the position is live; the shape drawn comes from
                 // this form's Cursor.
-                mousePox.X = mousePox.X - mousePX0;
-                mousePox.Y = mousePox.Y - mousePY0;
-                Rectangle source = new Rectangle(mousePox, SystemInformation.CursorSize);
+                mousePos.X = mousePos.X - captureX;
+                mousePos.Y = mousePos.Y - captureY;
+                Rectangle source = new Rectangle(mousePos, SystemInformation.CursorSize);
                 Cursor.DrawStretched(graphics, source);
             }
             // The frame is scaled to the imgWidth and imgHeight fields set when recording started,
@@ -601,7 +601,7 @@ namespace soldatec {
             imgW = img.Width;
             imgH = img.Height;
             // This is relative to the capture area only when the pointer option is on.
-            oldTagmousePox = mousePox;
+            oldTagMousePos = mousePos;
         }
 
         private void addtitle(Graphics graph, int imgw, int imgh) {
@@ -649,27 +649,27 @@ namespace soldatec {
                 int w = 0;
                 int h = 0;
                 catchScreen(out x, out y, out w, out h);
-                // main 1 appends to the recording. main 0 only refreshes the live preview in pic.
-                if (main == 1) {
+                // captureMode 1 appends to the recording. captureMode 0 only refreshes the live preview in pic.
+                if (captureMode == 1) {
                     motoimage.Add(img);
-                    tagCode++;
+                    recordedFrames++;
                     // The countdown shows whole seconds left, by integer division: with inumDelay
-                    // 10, workFps 3 and tagCode 7 it shows 10 - 7/3 = 8. The guard keeps the value
+                    // 10, workFps 3 and recordedFrames 7 it shows 10 - 7/3 = 8. The guard keeps the value
                     // from going below zero.
-                    if (inumDelay - tagCode / workFps > -1) {
-                        numDelay.Value = inumDelay - tagCode / workFps;
+                    if (inumDelay - recordedFrames / workFps > -1) {
+                        numDelay.Value = inumDelay - recordedFrames / workFps;
                     }
                 }
-                if (main == 0) {
+                if (captureMode == 0) {
                     pic.Image = img;
                 }
             } catch (Exception) {
             }
             // This check runs outside the try, so it is evaluated even when a capture throws.
-            // tagCode only grows on frames that were stored, so a run keeps inumDelay * workFps +
+            // recordedFrames only grows on frames that were stored, so a run keeps inumDelay * workFps +
             // 1 frames (31 for 10 s at 3 fps) before it stops itself through the same toggle as
             // the button.
-            if (tagCode > inumDelay * workFps && main == 1) {
+            if (recordedFrames > inumDelay * workFps && captureMode == 1) {
                 buttonStartCap_Click(this, new EventArgs());
             }
         }
@@ -678,13 +678,13 @@ namespace soldatec {
         }
 
         private void timerMouse_Tick(object sender, EventArgs e) {
-            // When the index passes the last frame it jumps back to ikset. That tick shows no new
+            // When the index passes the last frame it jumps back to previewLoopStart. That tick shows no new
             // frame, so each loop holds the last frame for one extra tick.
-            if (motoimage.Count > ik) {
-                pics.Image = motoimage[ik];
-                ik++;
+            if (motoimage.Count > previewFrame) {
+                pics.Image = motoimage[previewFrame];
+                previewFrame++;
             } else {
-                ik = ikset;
+                previewFrame = previewLoopStart;
             }
             // Playback stops on its own once the preview window is hidden.
             if (!f2.Visible) {
@@ -744,9 +744,9 @@ namespace soldatec {
         public static extern IntPtr GetWindow(IntPtr hwnd, int cmd);
 
         private void timerScreen_Tick(object sender, EventArgs e) {
-            // main 2 skips capture but leaves the timer running, so resuming needs no restart.
+            // captureMode 2 skips capture but leaves the timer running, so resuming needs no restart.
             // timerNum only advances on ticks that captured.
-            if (main == 2) {
+            if (captureMode == 2) {
                 return;
             }
             GetForegroundWindow();
@@ -771,8 +771,8 @@ namespace soldatec {
                     inumDelay = (int)numDelay.Value;
                     buttonSet.Text = "开始录像";
                     labelReady.Text = "录像中……";
-                    tagCode = 0;
-                    oldtagCode = 0;
+                    recordedFrames = 0;
+                    oldRecordedFrames = 0;
                     oldforeGroundWindowH = 0;
                     buttonStartCap.BackColor = Color.Orange;
                     workFps = (int)numericUpDownFPS.Value;
@@ -786,7 +786,7 @@ namespace soldatec {
                         listView1.Clear();
                     }
                     motoimage = new List<Image>();
-                    main = 1;
+                    captureMode = 1;
                     buttonPause.Enabled = true;
                     titleAdd();
                     // workFps must lie between 1 and 1000. At 0 this divides by zero, and above

@@ -312,7 +312,7 @@ namespace soldatec
 
         private void buttonPause_Click(object sender, EventArgs e)
         {
-            // "暂停" moves to main = 2 (paused), and "继续" moves to main = 1 (recording). Any other
+            // "暂停" moves to captureMode = 2 (paused), and "继续" moves to captureMode = 1 (recording). Any other
             // text leaves the state unchanged.
             string text = this.buttonPause.Text;
             if (text != null)
@@ -329,10 +329,10 @@ namespace soldatec
                     this.buttonPause.Text = "继续";
                     this.M3.Text = "继续";
                     this.labelReady.Text = "暂停中，可点击继续或停止完成您的录像。";
-                    this.main = 2;
+                    this.captureMode = 2;
                     return;
                 }
-                this.main = 1;
+                this.captureMode = 1;
                 this.buttonPause.Text = "暂停";
                 this.M3.Text = "暂停";
                 this.labelReady.Text = "录像中……";
@@ -605,7 +605,7 @@ namespace soldatec
                     this.fss.Hide();
                     this.buttonSet.Text = "开始录像";
                     float scale = (float) (this.numQxd.Value / 100M);
-                    this.ik = this.ikset;
+                    this.previewFrame = this.previewLoopStart;
                     this.f2.Width = (int) (this.motoimage[0].Width * scale) + 70;
                     this.f2.Height = (int) (this.motoimage[0].Height * scale) + 70;
                     this.f2.StartPosition = FormStartPosition.CenterScreen;

@@ -31,7 +31,7 @@ namespace soldatec.Tests
                 this.Menu("M2");
                 Assert.True(Pump(() => this.Frames.Count > 1));
                 this.Menu("M3");
-                Assert.Equal(2, this.Get<int>("main"));
+                Assert.Equal(2, this.Get<int>("captureMode"));
                 this.Menu("M2");
                 Form2 preview = this.Get<Form2>("f2");
                 Assert.True(preview.Visible);
