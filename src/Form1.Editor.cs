@@ -46,13 +46,13 @@ namespace soldatec
 			// itself moves.
 			this.wzpoint = this.labelwz.PointToScreen(e.Location);
 			this.wzlabelpoint = this.labelwz.Location;
-			this.wzmouserDown = true;
+			this.wzMouseDown = true;
 		}
 
 		private void labelwz_MouseMove(object sender, MouseEventArgs e)
 		{
 			Point location = this.labelwz.PointToScreen(e.Location);
-			if (this.wzmouserDown)
+			if (this.wzMouseDown)
 			{
 				this.labelwz.Location = new Point(this.wzlabelpoint.X - (this.wzpoint.X - location.X), this.wzlabelpoint.Y - (this.wzpoint.Y - location.Y));
 			}
@@ -60,7 +60,7 @@ namespace soldatec
 
 		private void labelwz_MouseUp(object sender, MouseEventArgs e)
 		{
-			this.wzmouserDown = false;
+			this.wzMouseDown = false;
 		}
 
 		/// <summary>
@@ -68,7 +68,7 @@ namespace soldatec
 		/// </summary>
 		private void labelwz_MouseLeave(object sender, EventArgs e)
 		{
-			this.wzmouserDown = false;
+			this.wzMouseDown = false;
 		}
 
 		private void buttoncolor_Click(object sender, EventArgs e)
@@ -171,34 +171,34 @@ namespace soldatec
 		private void pictureBoxT_MouseDown(object sender, MouseEventArgs e)
 		{
 			this.picTdown = true;
-			this.picTYSpoint = this.pictureBoxT.Location;
-			this.mousedp = this.pictureBoxT.PointToScreen(e.Location);
-			this.pw = this.pictureBoxT.Width;
-			this.ph = this.pictureBoxT.Height;
+			this.picTStartPoint = this.pictureBoxT.Location;
+			this.picTDownPoint = this.pictureBoxT.PointToScreen(e.Location);
+			this.picTStartWidth = this.pictureBoxT.Width;
+			this.picTStartHeight = this.pictureBoxT.Height;
 			// Grab zones are 5 px on the left and top and 9 px on the right and bottom. Any edge
 			// hit cancels the move, and a corner sets two flags so both axes resize.
 			if (e.X < 5)
 			{
 				this.Cursor = Cursors.SizeWE;
-				this.cwl = true;
+				this.resizeLeft = true;
 				this.picTdown = false;
 			}
 			if (e.X + 9 > this.pictureBoxT.Width)
 			{
 				this.Cursor = Cursors.SizeWE;
-				this.cwr = true;
+				this.resizeRight = true;
 				this.picTdown = false;
 			}
 			if (e.Y < 5)
 			{
 				this.Cursor = Cursors.SizeNS;
-				this.cwt = true;
+				this.resizeTop = true;
 				this.picTdown = false;
 			}
 			if (e.Y + 9 > this.pictureBoxT.Height)
 			{
 				this.Cursor = Cursors.SizeNS;
-				this.cwb = true;
+				this.resizeBottom = true;
 				this.picTdown = false;
 			}
 			// Corner cursors are checked last so they override the single-edge cursors set above.
@@ -217,7 +217,7 @@ namespace soldatec
 			Point location = this.pictureBoxT.PointToScreen(e.Location);
 			if (this.picTdown)
 			{
-				this.pictureBoxT.Location = new Point(this.picTYSpoint.X + location.X - this.mousedp.X, this.picTYSpoint.Y + location.Y - this.mousedp.Y);
+				this.pictureBoxT.Location = new Point(this.picTStartPoint.X + location.X - this.picTDownPoint.X, this.picTStartPoint.Y + location.Y - this.picTDownPoint.Y);
 			}
 			if (e.X < 5 || e.X + 9 > this.pictureBoxT.Width)
 			{
@@ -235,35 +235,35 @@ namespace soldatec
 			{
 				this.Cursor = Cursors.SizeNESW;
 			}
-			if (this.cwl)
+			if (this.resizeLeft)
 			{
 				// Left and top resizes also move the box by the same delta so the opposite edge
-				// stays put. With pw = 100, dragging left 20 px gives width 120 and X - 20.
-				this.pictureBoxT.Width = this.pw - location.X + this.mousedp.X;
-				this.pictureBoxT.Location = new Point(this.picTYSpoint.X + location.X - this.mousedp.X, this.picTYSpoint.Y);
+				// stays put. With picTStartWidth = 100, dragging left 20 px gives width 120 and X - 20.
+				this.pictureBoxT.Width = this.picTStartWidth - location.X + this.picTDownPoint.X;
+				this.pictureBoxT.Location = new Point(this.picTStartPoint.X + location.X - this.picTDownPoint.X, this.picTStartPoint.Y);
 			}
-			if (this.cwr)
+			if (this.resizeRight)
 			{
-				this.pictureBoxT.Width = this.pw + location.X - this.mousedp.X;
+				this.pictureBoxT.Width = this.picTStartWidth + location.X - this.picTDownPoint.X;
 			}
-			if (this.cwt)
+			if (this.resizeTop)
 			{
-				this.pictureBoxT.Height = this.ph - location.Y + this.mousedp.Y;
-				this.pictureBoxT.Location = new Point(this.picTYSpoint.X, this.picTYSpoint.Y + location.Y - this.mousedp.Y);
+				this.pictureBoxT.Height = this.picTStartHeight - location.Y + this.picTDownPoint.Y;
+				this.pictureBoxT.Location = new Point(this.picTStartPoint.X, this.picTStartPoint.Y + location.Y - this.picTDownPoint.Y);
 			}
-			if (this.cwb)
+			if (this.resizeBottom)
 			{
-				this.pictureBoxT.Height = this.ph + location.Y - this.mousedp.Y;
+				this.pictureBoxT.Height = this.picTStartHeight + location.Y - this.picTDownPoint.Y;
 			}
 		}
 
 		private void pictureBoxT_MouseUp(object sender, MouseEventArgs e)
 		{
 			this.picTdown = false;
-			this.cwl = false;
-			this.cwr = false;
-			this.cwt = false;
-			this.cwb = false;
+			this.resizeLeft = false;
+			this.resizeRight = false;
+			this.resizeTop = false;
+			this.resizeBottom = false;
 			this.Cursor = Cursors.Default;
 			// Refits the box to the image aspect ratio. A 200x100 image in a 100x100 box takes the
 			// second branch, giving width 2 * 100 = 200. The second test runs on the box as the
@@ -287,10 +287,10 @@ namespace soldatec
 		private void pictureBoxT_MouseLeave(object sender, EventArgs e)
 		{
 			this.picTdown = false;
-			this.cwl = false;
-			this.cwr = false;
-			this.cwt = false;
-			this.cwb = false;
+			this.resizeLeft = false;
+			this.resizeRight = false;
+			this.resizeTop = false;
+			this.resizeBottom = false;
 			this.Cursor = Cursors.Default;
 		}
 

@@ -127,25 +127,25 @@ namespace soldatec {
 
         private Point wzlabelpoint;
 
-        private bool wzmouserDown;
+        private bool wzMouseDown;
 
         private bool picTdown;
 
-        private bool cwl;
+        private bool resizeLeft;
 
-        private bool cwr;
+        private bool resizeRight;
 
-        private bool cwt;
+        private bool resizeTop;
 
-        private bool cwb;
+        private bool resizeBottom;
 
-        private Point picTYSpoint;
+        private Point picTStartPoint;
 
-        private Point mousedp;
+        private Point picTDownPoint;
 
-        private int pw;
+        private int picTStartWidth;
 
-        private int ph;
+        private int picTStartHeight;
 
         private bool drawstart;
 
