@@ -404,7 +404,7 @@ namespace soldatec
 				graphics.DrawLine(pen, this.drawstartp, e.Location);
 				this.drawstartp = e.Location;
 			}
-			// The eraser clears pixels on imgedit along lines through the cursor, as long as the
+			// The eraser clears pixels on drawLayer along lines through the cursor, as long as the
 			// line width. The white square is only an on-screen cursor outline.
 			if (this.picdraw == 6)
 			{
@@ -419,7 +419,7 @@ namespace soldatec
 						// erasing near an edge clear just the in-range pixels.
 						try
 						{
-							this.imgedit.SetPixel(point.X, point.Y, Color.FromArgb(0, 0, 0, 0));
+							this.drawLayer.SetPixel(point.X, point.Y, Color.FromArgb(0, 0, 0, 0));
 						}
 						catch (Exception)
 						{
@@ -440,7 +440,7 @@ namespace soldatec
 			Graphics graphics = Graphics.FromImage(this.pictureBoxdraw.Image);
 			Pen pen = new Pen(this.buttoncolor2.BackColor);
 			pen.Width = (int)this.numericUpDownLine.Value;
-			// No eraser branch here, because erasing was already applied to imgedit during the
+			// No eraser branch here, because erasing was already applied to drawLayer during the
 			// moves.
 			if (this.picdraw == 1)
 			{
@@ -553,10 +553,10 @@ namespace soldatec
 
 		private void buttonClean_Click(object sender, EventArgs e)
 		{
-			// A new Bitmap is 32bpp ARGB and starts fully transparent. imgedit is the same object
+			// A new Bitmap is 32bpp ARGB and starts fully transparent. drawLayer is the same object
 			// as the layer image, which is what lets the eraser act on the layer.
-			this.imgedit = new System.Drawing.Bitmap(this.picEdit.Image.Width, this.picEdit.Height);
-			this.pictureBoxdraw.Image = this.imgedit;
+			this.drawLayer = new System.Drawing.Bitmap(this.picEdit.Image.Width, this.picEdit.Height);
+			this.pictureBoxdraw.Image = this.drawLayer;
 		}
 
 		private void aferMake_Click(object sender, EventArgs e)

@@ -151,7 +151,7 @@ namespace soldatec {
 
         private Point drawstartp;
 
-        private Bitmap imgedit;
+        private Bitmap drawLayer;
 
         private int tab1select = -1;
 

@@ -739,8 +739,8 @@ namespace soldatec
             this.picEdit.Width = this.picEdit.Image.Width;
             // The drawing layer matches the frame's pixel size so strokes line up with the image
             // beneath.
-            this.imgedit = new Bitmap(this.picEdit.Image.Width, this.picEdit.Height);
-            this.pictureBoxdraw.Image = this.imgedit;
+            this.drawLayer = new Bitmap(this.picEdit.Image.Width, this.picEdit.Height);
+            this.pictureBoxdraw.Image = this.drawLayer;
             this.pictureBoxdraw.Location = this.picEdit.Location;
             this.pictureBoxdraw.Width = this.picEdit.Width;
             this.pictureBoxdraw.Height = this.picEdit.Height;
