@@ -23,7 +23,6 @@ namespace soldatec
 			// the frame's index. The source rectangle uses the edited image's size, so frames are
 			// expected to match it.
 			this.imageList1.Images[this.listView1.Items[nextpic].ImageIndex] = image;
-			graphics.Dispose();
 			this.listView1.Refresh();
 		}
 		/// <summary>
@@ -37,7 +36,6 @@ namespace soldatec
 			graphics.Dispose();
 			// Requires labelTag.Tag to hold a valid frame index; -1 would throw here.
 			this.imageList1.Images[this.listView1.Items[(int)this.labelTag.Tag].ImageIndex] = image;
-			graphics.Dispose();
 			this.listView1.Refresh();
 		}
     private void labelwz_MouseDown(object sender, MouseEventArgs e)
@@ -791,27 +789,27 @@ namespace soldatec
 			if (this.comboBoxFontSty.SelectedIndex == 0)
 			{
 				// Convert.ToInt32 rounds the font size to a whole number before it is used.
-				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text, (float)
+				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text,
 					Convert.ToInt32(this.numericUpDownfont.Value), FontStyle.Regular);
 			}
 			if (this.comboBoxFontSty.SelectedIndex == 1)
 			{
-				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text, (float)
+				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text,
 					Convert.ToInt32(this.numericUpDownfont.Value), FontStyle.Bold);
 			}
 			if (this.comboBoxFontSty.SelectedIndex == 2)
 			{
-				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text, (float)
+				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text,
 					Convert.ToInt32(this.numericUpDownfont.Value), FontStyle.Italic);
 			}
 			if (this.comboBoxFontSty.SelectedIndex == 3)
 			{
-				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text, (float)
+				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text,
 					Convert.ToInt32(this.numericUpDownfont.Value), FontStyle.Underline);
 			}
 			if (this.comboBoxFontSty.SelectedIndex == 4)
 			{
-				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text, (float)
+				this.labelwz.Font = new System.Drawing.Font(this.comboBoxFONTType.Text,
 					Convert.ToInt32(this.numericUpDownfont.Value), FontStyle.Strikeout);
 			}
 		}
